@@ -84,7 +84,7 @@ public class GameController : MonoBehaviour
             // At 20 units per second, moving opposite to the spin sign.
             Vector3 speed = new Vector3(-Mathf.Sign(rotateSpeed) * 20.0f * Time.deltaTime, 0.0f, 0.0f);
             wheel.position += speed;
-            if (timer > 5.1f)
+            if (timer > 34.0f + 5.1f)
             {
                 // A positive total means B pressed more, so A's character is carried off.
                 int i = rotateSpeed > 0.0f ? 0 : 1;

@@ -33,11 +33,11 @@ public class RoundTests
     }
 
     [Theory]
-    [InlineData("A1", 20f, -5f, 25f)]
-    [InlineData("B1", -20f, -25f, 5f)]
+    [InlineData("A1", 120f, -5f, 105f)]
+    [InlineData("B1", -120f, -105f, 5f)]
     public void PastThirtyFourTheWheelCarriesTheWeakerGoblin(string press, float wheel, float goblinA, float goblinB)
     {
-        GameController round = Play("12.5 " + press, "21.5", "1");
+        GameController round = Play("12.5 " + press, "21.5", "1", "5");
         Assert.Equal((wheel, goblinA, goblinB), (round.wheel.position.x, round.goblins[0].position.x, round.goblins[1].position.x));
     }
 
