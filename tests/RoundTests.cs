@@ -1,4 +1,4 @@
-// A test a job of the round, played through the start.
+// Tests of the round, each played through the start.
 using Xunit;
 
 public class RoundTests
